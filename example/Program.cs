@@ -16,14 +16,15 @@ namespace Utilties.Genral.Example
             foreach (var file in Directory.GetFiles(appDir, "*.dll").Concat(Directory.GetFiles(appDir, "*.exe")))
                 File.Copy(file, Path.Combine(bin, Path.GetFileName(file)), true);
             var host = (Program)ApplicationHost.CreateApplicationHost(typeof(Program), "/", appDir);
-            host.Run(args[0], args[1], Path.GetFullPath(args[2]));
+            host.Run(args[0], args[1], Path.GetFullPath(args[2]), args[3], args[4], args[5]);
         }
 
-        public void Run(string percentage, string amount, string file)
+        public void Run(string percentage, string amount, string file, string name, string username, string password)
         {
             HttpContext.Current = new HttpContext(new SimpleWorkerRequest("", "", Console.Out));
             Console.WriteLine(DiscountCalculator.Discount(int.Parse(percentage), double.Parse(amount)));
             Console.WriteLine(DocumentManager.SaveFile(Convert.ToBase64String(File.ReadAllBytes(file)), "~/Uploads", Path.GetExtension(file)));
+            Console.WriteLine(EmailTemplates.WelcomeEmailString(name, username, password));
         }
     }
 }
