@@ -10,7 +10,9 @@ namespace Utilties.Genral.Tests
     // Runs a job inside an ASP.NET application over the test output folder, as the web app would.
     public class AspNetHost : MarshalByRefObject
     {
+        // The output folder itself: xunit.runner.json keeps xunit from shadow-copying this assembly elsewhere.
         public static readonly string AppDir = Path.GetDirectoryName(typeof(AspNetHost).Assembly.Location);
+        // Lazy: the application's own domain loads this type too, and must not start another host.
         static readonly Lazy<AspNetHost> instance = new Lazy<AspNetHost>(Create);
         public static AspNetHost Instance => instance.Value;
 
@@ -31,8 +33,7 @@ namespace Utilties.Genral.Tests
         // Posts the bytes as a multipart upload and hands the job the HttpPostedFile from Request.Files.
         public T Upload<T>(string fileName, byte[] content, Func<HttpPostedFile, T> job)
         {
-            var request = new UploadRequest(fileName, content);
-            HttpContext.Current = new HttpContext(request);
+            HttpContext.Current = new HttpContext(new UploadRequest(fileName, content));
             return job(HttpContext.Current.Request.Files[0]);
         }
 
