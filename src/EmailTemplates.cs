@@ -141,8 +141,8 @@ namespace Utilties.Genral
             var path = System.Web.HttpContext.Current.Server.MapPath(Path.Combine("~/ReportsHTML/operator", "trip_posted.html"));
             var html = ReadHTMLasString(path);
             html = html.Replace("#Operator", username);
-            html = html.Replace("#trip", trip.TripBasicInfo.Title.ToString());
             html = html.Replace("#tripname", trip.TripBasicInfo.Title.ToString());
+            html = html.Replace("#trip", trip.TripBasicInfo.Title.ToString());
             html = html.Replace("#id", trip.TripBasicInfo.Id.ToString());
             html = html.Replace("#desc", trip.TripBasicInfo.Details.ToString());
             html = html.Replace("#from", trip.TripBasicInfo.FromPlaceName.ToString());

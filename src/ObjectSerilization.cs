@@ -49,7 +49,7 @@ namespace Utilties.Genral
             return data;
         }
         public static DateTime TimeSpanToDateTime(string date) {
-            return Convert.ToDateTime(DateTimeOffset.FromUnixTimeMilliseconds(Int64.Parse(date)).ToString());
+            return DateTimeOffset.FromUnixTimeMilliseconds(Int64.Parse(date)).UtcDateTime;
         }
         public static string GetVistString(string vist,string city,string country)
         {

@@ -21,7 +21,10 @@ namespace Utilties.Genral.Tests
         [Fact]
         public void TimeSpanToDateTimeReadsUnixMilliseconds()
         {
-            Assert.Equal(new DateTime(2023, 11, 14, 22, 13, 20, DateTimeKind.Utc).ToLocalTime(), ObjectSerilization.TimeSpanToDateTime("1700000000000"));
+            var read = ObjectSerilization.TimeSpanToDateTime("1700000000123");
+
+            Assert.Equal(new DateTime(2023, 11, 14, 22, 13, 20, 123), read);
+            Assert.Equal(DateTimeKind.Utc, read.Kind);
         }
 
         [Fact]
