@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
-using System.Runtime.Remoting.Messaging;
 using System.Web;
 
 using DataEntites.Model.Utilities;
@@ -18,13 +16,13 @@ namespace Utilties.Genral
             if (!Directory.Exists(rootPath))
                 Directory.CreateDirectory(rootPath);
             var fileName = guid + extentions;
-            string audioPath = Path.Combine(rootPath, fileName);
-            if (!IsInsideFolder(rootPath, audioPath))
+            string filePath = Path.Combine(rootPath, fileName);
+            if (!IsInsideFolder(rootPath, filePath))
                 throw new ArgumentException("Invalid file extension", nameof(extentions));
 
-            byte[] imageBytes = Convert.FromBase64String(baseString);
+            byte[] fileBytes = Convert.FromBase64String(baseString);
 
-            File.WriteAllBytes(audioPath, imageBytes);
+            File.WriteAllBytes(filePath, fileBytes);
             return string.Concat(fullDirectory, "/", fileName);
         }
     
@@ -91,7 +89,7 @@ namespace Utilties.Genral
                 postedFile.SaveAs(filePath);
 
                 // Return data model
-                var dataModel = new ImageLibraryDataModel
+                return new ImageLibraryDataModel
                 {
                     Id = 0,
                     ImagePath = directoryPath.Replace("~/", "") + "/" + uniqueFileName,
@@ -99,8 +97,6 @@ namespace Utilties.Genral
                     Name = fileName,
                     Size = fileSize.ToString()
                 };
-
-                return dataModel;
             }
             catch (ArgumentNullException ex)
             {
