@@ -1,6 +1,4 @@
-using System;
 using System.IO;
-using System.Linq;
 using DataEntites.Model.Trip.EmailModal;
 
 namespace Utilties.Genral
@@ -194,8 +192,7 @@ namespace Utilties.Genral
        
         public static string ReadHTMLasString(string path)
         {
-            var HTML = System.IO.File.ReadAllText(path);
-            return HTML;
+            return File.ReadAllText(path);
         }
         
     }

@@ -6,37 +6,34 @@ namespace Utilties.Genral
     {
         public static object GetSerilizedWithoutObject(string Message,bool StatusValue)
         {
-            var data = new
+            return new
             {
                 responseCode = StatusValue,
                 responseMsg = Message
             };
-            return data;
         }
         public static object GetSerilizedTripPostObject(string Message, bool StatusValue, long refId)
         {
-            var data = new
+            return new
             {
                 responseCode = StatusValue,
                 responseMsg = Message,
                 refNo=refId
             };
-            return data;
         }
         public static object GetSerilizedObject(string Message, bool StatusValue,object obj)
         {
-            var data = new
+            return new
             {
                 responseCode = StatusValue,
                 responseMsg = Message,
                 responseData = obj
 
             };
-            return data;
         }
         public static object GetSerilizedObject(string Message, bool StatusValue, object obj,int pageSize=10,int pageNo=1, int TotalPages = 0)
         {
-            var data = new
+            return new
             {
                 responseCode = StatusValue,
                 responseMsg = Message,
@@ -46,7 +43,6 @@ namespace Utilties.Genral
                 totalPages=TotalPages
 
             };
-            return data;
         }
         public static DateTime TimeSpanToDateTime(string date) {
             return DateTimeOffset.FromUnixTimeMilliseconds(Int64.Parse(date)).UtcDateTime;
